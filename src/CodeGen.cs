@@ -52,7 +52,7 @@ namespace Galtanex.MyCodeGen
             using(var r = file.OpenText())
             {
                 var str = r.ReadToEnd();          
-                Stream.WriteLine("//FILE:" + file.FullName.Replace(BaseDirectory.FullName,""));
+                Stream.WriteLine("//FILE:" + file.FullName.Substring(BaseDirectory.FullName.Length));
                 Stream.WriteLine(str);
             }           
         }
